@@ -1,5 +1,9 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using System.Web;
 using TMPro;
 using UnityEngine;
 using Xunit;
@@ -164,5 +168,50 @@ public class SceneTests
 
         Enter(scene, "SetBoolean false");
         Assert.False(scene.toggle.animator.GetBool("isOn"));
+    }
+
+    [Fact]
+    public void SendPostsEachValueUnderItsEntryIdToTheCustomForm()
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+
+        var listener = new HttpListener();
+        listener.Prefixes.Add($"http://localhost:{port}/");
+        listener.Start();
+        var received = Task.Run(() =>
+        {
+            var context = listener.GetContext();
+            var body = new StreamReader(context.Request.InputStream).ReadToEnd();
+            context.Response.Close();
+            return HttpUtility.ParseQueryString(body);
+        });
+
+        try
+        {
+            Enter(Started(), "saveUsersTeam Cheesy Poofs", "saveUsersTeamNumber 254", $"saveCustomURL http://localhost:{port}/formResponse");
+            var scene = Started();
+            Enter(scene, "createCustom", "Red2", "swerve", "readTeamNumber 1678", "speakerNotesPlus", "readAddtionalInfo Fast, \"clean\" cycles", "sendButton");
+
+            Assert.Equal($"http://localhost:{port}/formResponse", scene.formSend.customUrlDisplay.text);
+            Assert.True(received.Wait(TimeSpan.FromSeconds(10)));
+            var form = received.Result;
+            Assert.Equal(22, form.Count);
+            Assert.Equal("Cheesy Poofs", form["entry.94499822"]);
+            Assert.Equal("254", form["entry.1033857107"]);
+            Assert.Equal("1678", form["entry.826237377"]);
+            Assert.Equal("Red 2", form["entry.1007983257"]);
+            Assert.Equal("Swerve Drive", form["entry.1853635474"]);
+            Assert.Equal("1", form["entry.5082359"]);
+            Assert.Equal("1", form["entry.539726666"]);
+            Assert.Equal("Fast, \"clean\" cycles", form["entry.1710045682"]);
+            Assert.Equal("", form["entry.603522174"]);
+        }
+        finally
+        {
+            listener.Stop();
+        }
     }
 }

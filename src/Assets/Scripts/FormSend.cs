@@ -244,7 +244,7 @@ public class FormSend : MonoBehaviour
         createCustom.onClick.AddListener(delegate { 
             compHandler = "CURL"; 
             customURL = PlayerPrefs.GetString("CustomURL"); 
-            customUrlDisplay.text = $"Please work";
+            customUrlDisplay.text = $"{customURL}";
         });
 
 

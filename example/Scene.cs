@@ -18,7 +18,7 @@ public class Scene
     public SignUpScript signUpScript = new GameObject("SignUpScript").AddComponent<SignUpScript>();
     public CanvasChanger canvasChanger = new GameObject("CanvasChanger").AddComponent<CanvasChanger>();
     public LinkScript linkScript = new GameObject("LinkScript").AddComponent<LinkScript>();
-    public ToggleSetAnimatorBoolean toggle = new GameObject("ToggleSwitch").AddComponent<ToggleSetAnimatorBoolean>();
+    public ToggleSetProperty toggle = new GameObject("ToggleSwitch").AddComponent<ToggleSetProperty>();
 
     public MonoBehaviour[] scripts;
     public List<GameObject> objects = new();

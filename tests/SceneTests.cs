@@ -213,5 +213,20 @@ public class SceneTests
         {
             listener.Stop();
         }
+
+        //With nothing listening, the failed send is reported
+        var errors = new StringWriter();
+        var console = Console.Error;
+        Console.SetError(errors);
+        try
+        {
+            Enter(Started(), "createCustom", "sendButton");
+        }
+        finally
+        {
+            Console.SetError(console);
+        }
+
+        Assert.StartsWith($"Send to http://localhost:{port}/formResponse failed:", errors.ToString());
     }
 }

@@ -8,6 +8,11 @@ namespace UnityEngine.Networking
     {
         static HttpClient client = new();
 
+        public enum Result { Success, ConnectionError, ProtocolError }
+
+        public Result result;
+        public string error;
+
         string url;
         WWWForm form;
 
@@ -16,16 +21,19 @@ namespace UnityEngine.Networking
             return new UnityWebRequest { url = uri, form = form };
         }
 
-        // Sends the form's fields as application/x-www-form-urlencoded and returns once the request has completed
+        // Sends the form's fields as application/x-www-form-urlencoded and returns once the request has completed, its result set
         public UnityWebRequest SendWebRequest()
         {
             try
             {
-                client.Send(new HttpRequestMessage(HttpMethod.Post, url) { Content = new FormUrlEncodedContent(form.fields) }).Dispose();
+                using var response = client.Send(new HttpRequestMessage(HttpMethod.Post, url) { Content = new FormUrlEncodedContent(form.fields) });
+                result = response.IsSuccessStatusCode ? Result.Success : Result.ProtocolError;
+                error = response.IsSuccessStatusCode ? null : $"HTTP/1.1 {(int)response.StatusCode} {response.ReasonPhrase}";
             }
             catch (Exception e)
             {
-                Console.Error.WriteLine($"UnityWebRequest to '{url}' failed: {e.Message}");
+                result = Result.ConnectionError;
+                error = e.Message;
             }
             return this;
         }

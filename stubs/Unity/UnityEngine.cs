@@ -118,6 +118,11 @@ namespace UnityEngine
         {
             Console.WriteLine(message);
         }
+
+        public static void LogError(object message)
+        {
+            Console.Error.WriteLine(message);
+        }
     }
 
     public class WWWForm

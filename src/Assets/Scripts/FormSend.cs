@@ -642,6 +642,12 @@ public class FormSend : MonoBehaviour
         UnityWebRequest www = UnityWebRequest.Post(URL, form);
 
         yield return www.SendWebRequest();
+
+        //A failed send is reported, its data stays to send again
+        if (www.result != UnityWebRequest.Result.Success)
+        {
+            Debug.LogError($"Send to {URL} failed: {www.error}");
+        }
     }
 
     public void saveUsersName(string name)

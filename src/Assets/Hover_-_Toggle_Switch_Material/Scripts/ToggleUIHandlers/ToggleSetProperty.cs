@@ -6,7 +6,7 @@ using UnityEngine;
 namespace HeathenEngineering.UX.Samples
 {
     [RequireComponent(typeof(Animator))]
-    public class ToggleSetAnimatorBoolean : MonoBehaviour
+    public class ToggleSetProperty : MonoBehaviour
     {
         /// <summary>
         /// The animator being affected by this script

@@ -171,7 +171,7 @@ public class SceneTests
     }
 
     [Fact]
-    public void SendPostsEachValueUnderItsEntryIdToTheCustomForm()
+    public async Task SendPostsEachValueUnderItsEntryIdToTheCustomForm()
     {
         var probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
@@ -196,8 +196,7 @@ public class SceneTests
             Enter(scene, "createCustom", "Red2", "swerve", "readTeamNumber 1678", "speakerNotesPlus", "readAddtionalInfo Fast, \"clean\" cycles", "sendButton");
 
             Assert.Equal($"http://localhost:{port}/formResponse", scene.formSend.customUrlDisplay.text);
-            Assert.True(received.Wait(TimeSpan.FromSeconds(10)));
-            var form = received.Result;
+            var form = await received.WaitAsync(TimeSpan.FromSeconds(10));
             Assert.Equal(22, form.Count);
             Assert.Equal("Cheesy Poofs", form["entry.94499822"]);
             Assert.Equal("254", form["entry.1033857107"]);
